@@ -119,11 +119,10 @@ namespace R8V11_Controller {
     /// <param name="fire">Значение таймера</param>
     /// <returns>Значение проверки</returns>
     public bool IsFired(DateTime fire) {
-      // Only the date part is compared against today. After that, only hour and minute decide.
-      // Example: Fired yesterday at 10:00 and now 09:00 gives false, so the timer may run; Fired
-      // yesterday at 08:00 and now 09:00 gives true. A Fired date later than today always gives
-      // false.
-      if ( fire.Date <= DateTime.Now.Date )
+      // Only a stamp from today counts. After the date, only hour and minute decide. Example:
+      // Fired today at 08:00 and now 09:00 gives true; Fired yesterday, at any time, gives false,
+      // so the timer may run again today.
+      if ( fire.Date == DateTime.Now.Date )
         if ( fire.Hour >= DateTime.Now.Hour )
           if ( fire.Hour == DateTime.Now.Hour ) {
             if ( fire.Minute > DateTime.Now.Minute )
@@ -343,10 +342,13 @@ namespace R8V11_Controller {
                 }
               }
               else {
-                // The last S has no following S to flush it. It is added here when the reader
-                // reaches the SCRIPTS end tag, which is a non-empty node.
+                // The last S has no following S to flush it. It is added here, under the same
+                // trial check, when the reader reaches the SCRIPTS end tag, a non-empty node.
                 if ( xr.Name == "SCRIPTS" && scr != null )
-                  Scripts.Add(scr);
+                  if ( (scr.IsTimer && SY.GetTimersCount() < 16) || (!scr.IsTimer && SY.GetScenesCount() < 2) )
+                    Scripts.Add(scr);
+                  else
+                    warn = true;
               }
             }
           }

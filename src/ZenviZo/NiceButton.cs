@@ -850,7 +850,7 @@ namespace ZenviZo
                 sf.Alignment = StringAlignment.Near;
             if (textHor == HorizontalAlign.Right)
                 sf.Alignment = StringAlignment.Far;
-            if (verticalFont == trueFalse.False)
+            if (verticalFont == trueFalse.True)
                 sf.FormatFlags = StringFormatFlags.DirectionVertical;
 
             g.DrawString(headerText, Font, txtBrush, rect1,sf);
@@ -867,7 +867,7 @@ namespace ZenviZo
                 if (descHorizon == HorizontalAlign.Right)
                     sf.Alignment = StringAlignment.Far;
                 sf.LineAlignment = StringAlignment.Center;
-                if (verticalFont == trueFalse.False)
+                if (verticalFont == trueFalse.True)
                     sf.FormatFlags = StringFormatFlags.DirectionVertical;
                 
                 g.DrawString(DescriptionText, descriptFont, txtBrush, rect2,sf);
