@@ -85,7 +85,6 @@ static void answer(int fd, int address, const unsigned char *f)
 	reply[3] = word & 0xff;
 	if (write(fd, reply, len) != len)
 		perror("write");
-	print_relays();
 }
 
 int main(int argc, char **argv)
@@ -142,6 +141,7 @@ int main(int argc, char **argv)
 				if (have < 2 || have < (len = frame_length(buf[1])))
 					break;
 				answer(master, address, buf);
+				print_relays();
 				memmove(buf, buf + len, have - len);
 				have -= len;
 			}

@@ -52,7 +52,7 @@ namespace R8V11_Controller.Tests {
 		void Connect() {
 			mf.StartCycle(NewStart(path, ADDRESS, false), true);
 			mf.QueryTimer.Stop();
-			output.Clear();
+			lock (output) output.Clear();
 		}
 
 		void Poll() {
@@ -84,14 +84,14 @@ namespace R8V11_Controller.Tests {
 			Poll();
 			Assert.Equal(new[] { 0, 1, 0, 0, 0, 0, 0, 0 }, MF.Channels);
 
-			output.Clear();
+			lock (output) output.Clear();
 			Release(2);
 			WaitFor("relays: 0 0 0 0 0 0 0 0");
 			Poll();
 			Assert.Equal(new int[8], MF.Channels);
 			Assert.Contains("Получен ответ:        100001010100000100000000 У2", LogLines());
 
-			output.Clear();
+			lock (output) output.Clear();
 			ToggleJumper(6);
 			Press(6);
 			WaitFor("relays: 0 0 0 0 0 1 0 0");

@@ -100,7 +100,7 @@ namespace R8V11_Controller.Tests {
 		}
 
 		[Fact]
-		public void ManagerAddsTimerThroughDialogAndRefusesPastLimit() {
+		public void ManagerAddsTimerThroughDialogAndRefusesPastLimits() {
 			ScriptManager sm = new ScriptManager();
 			OnDialog<AddTimer>(at => Get<ZenviZo.NiceButton>(at, "but_close").PerformClick());
 			Call(sm, "but_timer_Click", null, EventArgs.Empty);
@@ -116,8 +116,17 @@ namespace R8V11_Controller.Tests {
 			var warnings = OnMessages(DialogResult.OK);
 			Call(sm, "but_timer_Click", null, EventArgs.Empty);
 
-			Assert.Equal(16, MF.Scripts.Count);
-			Assert.Equal(new[] { "Ограничения ознакомительной версии не позволяют добавлять больше таймеров!" }, warnings);
+			MF.Scripts.Add(new Script("s1", 1));
+			Script full = new Script("s2", 1);
+			for (int i = 0; i < SY.MAX_SCENE_ACTIONS; i++)
+				full.AddAction(new ScriptAction());
+			MF.Scripts.Add(full);
+			Call(sm, "but_scene_Click", null, EventArgs.Empty);
+			Call(new AddScene(full), "but_timer_Click", null, EventArgs.Empty);
+
+			Assert.Equal(18, MF.Scripts.Count);
+			Assert.Equal(8, full.GetActionList().Count);
+			Assert.Equal(new[] { "таймеров!", "сцен!", "действий!" }, warnings.Select(w => w.Substring(w.LastIndexOf(' ') + 1)));
 		}
 	}
 }

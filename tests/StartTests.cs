@@ -25,6 +25,35 @@ namespace R8V11_Controller.Tests {
 		}
 
 		[Fact]
+		public void OkNeedsAPortOrEmulation() {
+			Start start = NewStart("", 0, false);
+			ZenviZo.NiceButton ok = Get<ZenviZo.NiceButton>(start, "but_ok");
+			Assert.False(ok.Enabled);
+			start.Emulation = true;
+			Assert.True(ok.Enabled);
+			start.Emulation = false;
+			Get<ComboBox>(start, "cbox_port").Text = "/dev/ttyS0";
+			Assert.True(ok.Enabled);
+		}
+
+		[Fact]
+		public void LogClosedByItsWindowOnlyHides() {
+			mf.StartCycle(NewStart("", 0, true), true);
+			ToolStripMenuItem item = Get<ToolStripMenuItem>(mf, "логСообщенийToolStripMenuItem");
+			item.PerformClick();
+			Assert.True(MF.Log.Visible);
+			MF.Log.Close();
+			Assert.False(MF.Log.Visible || MF.Log.IsDisposed);
+
+			MF.Log.AddMessage("строка");
+			item.PerformClick();
+			Assert.True(MF.Log.Visible);
+			Assert.Equal(new[] { "строка" }, LogLines());
+			item.PerformClick();
+			Assert.False(MF.Log.Visible);
+		}
+
+		[Fact]
 		public void ButtonsAndJumpersDriveTheLamps() {
 			mf.StartCycle(NewStart("", 0, true), true);
 
