@@ -50,6 +50,7 @@ namespace R8V11_Controller {
 			this.tb_changes.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.tb_changes.Size = new System.Drawing.Size(400, 220);
 			this.tb_changes.TabIndex = 0;
+			this.tb_changes.TabStop = false;
 			// 
 			// but_close
 			// 
