@@ -289,6 +289,7 @@ namespace R8V11_Controller {
 					MyScript.AddAction(at.MyScript.GetActionList()[0]);
 					but_add.Enabled = true;
 				}
+				at.Dispose();
 			
 		}
 
@@ -311,6 +312,7 @@ namespace R8V11_Controller {
 				MyScript.RemoveAction(previndex);
 				MyScript.AddAction(te.MyScript.GetActionList()[0], previndex);
 			}
+			te.Dispose();
 		}
 
 		private void lb_items_SelectedIndexChanged(object sender, EventArgs e) {

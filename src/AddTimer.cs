@@ -202,7 +202,7 @@ namespace R8V11_Controller {
 					// stores them from 0, e.g. relay 3 is stored as 2.
 					MyScript = new Script(String.Format("Новый таймер {0}", Script.TCOUNTER++), cbox_action.SelectedIndex, Convert.ToInt32(relaynum.Value - 1), DateTime.Now);
 					// Setting the text raises TextChanged, which parses it back into ActionTimer.
-					datetime.Text = MyScript.ActionTimer.ToShortTimeString();
+					datetime.Text = MyScript.ActionTimer.ToString("HH:mm");
 					label3.Visible = true;
 					datetime.Visible = true;
 				} else {
@@ -227,7 +227,7 @@ namespace R8V11_Controller {
 					// Relay must be 0 to 7, otherwise NumericUpDown rejects the value with an
 					// exception.
 					relaynum.Value = sa.Relay + 1;
-					datetime.Text = MyScript.ActionTimer.ToShortTimeString();
+					datetime.Text = MyScript.ActionTimer.ToString("HH:mm");
 					label3.Visible = true;
 					datetime.Visible = true;
 				} else {

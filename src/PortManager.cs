@@ -101,7 +101,7 @@ namespace R8V11_Controller
 			try
 			{
 				comport.Write(info, 0, info.Length);
-				Common.DFF("PortManager.cs:Send()", string.Format("Sent {0} to port {1}", info, comport.PortName));
+				Common.DFF("PortManager.cs:Send()", string.Format("Sent {0} to port {1}", BitConverter.ToString(info), comport.PortName));
 				return true;
 			}
 			catch(Exception e)
@@ -192,7 +192,7 @@ namespace R8V11_Controller
 			try
 			{
 				string output = string.Empty;
-				byte[] buffer = new byte[32];
+				byte[] buffer = new byte[num];
 				int count = 0;
 				int read = 0;
 				int killercount = 0;
@@ -200,7 +200,7 @@ namespace R8V11_Controller
 				{
 					if (comport.BytesToRead > 0)
 					{
-						int ToRead = num;
+						int ToRead = num - count;
 						if (comport.BytesToRead < num)
 						{
 							ToRead = comport.BytesToRead;

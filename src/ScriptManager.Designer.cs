@@ -29,7 +29,8 @@ namespace R8V11_Controller
 				{
 					MF.Scripts.Add(dlg.MyScript);
 				}
-				lb_scripts.Items.Add(dlg.MyScript);
+				if (cbox_filter.SelectedIndex != 2)
+					lb_scripts.Items.Add(dlg.MyScript);
 				MF.Instance.SaveScripts();
 				return;
 			}
@@ -95,7 +96,8 @@ namespace R8V11_Controller
 				lock (MF.ScriptsLock)
 				{
 					MF.Scripts.Add(dlg.MyScript);
-					lb_scripts.Items.Add(dlg.MyScript);
+					if (cbox_filter.SelectedIndex != 1)
+						lb_scripts.Items.Add(dlg.MyScript);
 				}
 				MF.Instance.SaveScripts();
 				return;

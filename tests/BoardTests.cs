@@ -98,6 +98,24 @@ namespace R8V11_Controller.Tests {
 		}
 
 		[Fact]
+		public void ReceiveTakesWhatIsAskedAndNoMore() {
+			Connect();
+			byte[] query = { 0x80 | ADDRESS, 3 };
+
+			// Nine replies of 4 bytes, more than 32 bytes waiting at once.
+			MF.Port.Send(Enumerable.Repeat(query, 9).SelectMany(b => b).ToArray());
+			Thread.Sleep(300);
+			Assert.Equal(36 * 8, MF.Port.Receive(36).Length);
+
+			// One reply waits, then two more arrive while the read is under way: it takes only the
+			// 2 bytes still missing.
+			MF.Port.Send(query);
+			Thread.Sleep(300);
+			new Thread(() => { Thread.Sleep(150); MF.Port.Send(query.Concat(query).ToArray()); }).Start();
+			Assert.Equal(6 * 8, MF.Port.Receive(6).Length);
+		}
+
+		[Fact]
 		public void RisingInputRunsItsSceneOnce() {
 			Script scene = new Script("s", 2);
 			scene.AddAction(new ScriptAction { Action = 0, Relay = 3 });

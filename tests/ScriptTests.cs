@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -81,6 +82,22 @@ namespace R8V11_Controller.Tests {
 			Call(mf, "ScriptQuery_Tick", null, EventArgs.Empty);
 			Assert.Equal(1, MF.Channels[2]);
 			Assert.Equal(2, LogLines().Count(l => l.StartsWith("ТАЙМЕР(") && l.EndsWith("Замыкание реле 3")));
+		}
+
+		[Fact]
+		public void EditDialogShowsAMorningTimeInItsMask() {
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+			try {
+				Script timer = new Script("t", 0, 0, DateTime.Today.AddHours(9).AddMinutes(5));
+				AddTimer dialog = new AddTimer(timer, false);
+
+				Assert.Equal("09:05", Get<MaskedTextBox>(dialog, "datetime").Text);
+				Assert.Equal(new TimeSpan(9, 5, 0), timer.ActionTimer.TimeOfDay);
+				Assert.True(Get<ZenviZo.NiceButton>(dialog, "but_close").Enabled);
+			} finally {
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
 		}
 
 		[Fact]

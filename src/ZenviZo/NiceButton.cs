@@ -77,6 +77,8 @@ namespace ZenviZo
         {
             if (disposing && components != null)
                 components.Dispose();
+            if (disposing && grayImage != null)
+                grayImage.Dispose();
 
             base.Dispose(disposing);
         }
@@ -277,6 +279,8 @@ namespace ZenviZo
                 // The gray copy is rebuilt whenever the image changes, so a disabled button never
                 // shows a stale picture of the old image.
                 image = value;
+                if (grayImage != null)
+                    grayImage.Dispose();
                 if (image != null)
                     grayImage = GetGrayscale(image);
                 else
@@ -397,6 +401,8 @@ namespace ZenviZo
                 // The description font is always 3 points smaller than the main font. For example,
                 // 10 pt gives 7 pt. A font of 3 pt or less gives a size of zero or below, and the
                 // Font constructor rejects that.
+                if (descriptFont != null)
+                    descriptFont.Dispose();
                 descriptFont = new Font(Font.FontFamily, Font.Size - 3);
                 this.Refresh();
             }
@@ -611,7 +617,7 @@ namespace ZenviZo
             // Drawing HoverImage (занимает всю кнопку)
             if (hoverImage != null)
             {
-                if (ImageFull == trueFalse.False)
+                if (ImageFull == trueFalse.True)
                 {
                     if (this.Enabled)
                     {
@@ -627,7 +633,7 @@ namespace ZenviZo
             }
             else if (image != null) // Drawing Image if HoverImage is null
             {
-                if (ImageFull == trueFalse.False)
+                if (ImageFull == trueFalse.True)
                 {
                     if (this.Enabled)
                     {
@@ -686,7 +692,7 @@ namespace ZenviZo
             // Drawing HoverImage (занимает всю кнопку)
             if (hoverImage != null)
             {
-                if (ImageFull == trueFalse.False)
+                if (ImageFull == trueFalse.True)
                 {
                     if (this.Enabled)
                     {
@@ -702,7 +708,7 @@ namespace ZenviZo
             }
             else if (image != null) // Drawing Image if HoverImage is null
             {
-                if (ImageFull == trueFalse.False)
+                if (ImageFull == trueFalse.True)
                 {
                     if (this.Enabled)
                     {
@@ -766,7 +772,8 @@ namespace ZenviZo
                 lowerPath.Transform(m);
                 m.Dispose();
 
-                g.FillPath(new SolidBrush(ColorBackground), lowerPath);
+                SolidBrush bgBrush = new SolidBrush(ColorBackground);
+                g.FillPath(bgBrush, lowerPath);
 
                 Pen borderPen = new Pen(ColorBorder, (float)BorderWidth);
                 g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -774,10 +781,11 @@ namespace ZenviZo
 
                 borderPen.Dispose();
                 lowerPath.Dispose();
+                bgBrush.Dispose();
             }
 
             if (image != null)
-                if (ImageFull == trueFalse.False)
+                if (ImageFull == trueFalse.True)
                 if (this.Enabled)
                     g.DrawImage(image, new Rectangle(2 + offset, 2 + offset, this.Width - 4, this.Height - 4));
                 else
@@ -854,6 +862,7 @@ namespace ZenviZo
                 sf.FormatFlags = StringFormatFlags.DirectionVertical;
 
             g.DrawString(headerText, Font, txtBrush, rect1,sf);
+            sf.Dispose();
 
             if (!string.IsNullOrEmpty(DescriptionText))
             {
@@ -871,6 +880,7 @@ namespace ZenviZo
                     sf.FormatFlags = StringFormatFlags.DirectionVertical;
                 
                 g.DrawString(DescriptionText, descriptFont, txtBrush, rect2,sf);
+                sf.Dispose();
             }
 
             // The icon is drawn last so it sits above the text.
