@@ -364,7 +364,7 @@ namespace R8V11_Controller {
         // The reader was already closed above. A second Dispose on an XmlReader does nothing, and
         // the finally block covers the exception path.
         if ( xr != null )
-          ((IDisposable)xr).Dispose();
+          xr.Dispose();
       }
     }
 
@@ -416,7 +416,7 @@ namespace R8V11_Controller {
         xw.Close();
       } finally {
         if ( xw != null )
-          ((IDisposable)xw).Dispose();
+          xw.Dispose();
       }
     }
 
@@ -446,24 +446,24 @@ namespace R8V11_Controller {
           if ( Port.Send(buffer) ) {
             Common.DFF("MF.cs:QueryTimer_Tick()", string.Format("Sent query OUT_CH: {0}", raw));
 
-            string received = Port.Receive(4), trueres = received;
+            string reply = Port.Receive(4);
 
-            Common.DFF("MF.cs:QueryTimer_Tick()", string.Format("Received: {0}", trueres));
+            Common.DFF("MF.cs:QueryTimer_Tick()", string.Format("Received: {0}", reply));
 
             // The reply is treated as a string of '0'/'1' characters. Characters 9, 14 and 15 must
             // be '1' for it to count as the OUT_CH answer. Characters 20..23 then map to relays
             // 7..4 and 28..31 to relays 3..0; positions 24..27 are skipped.
-            if ( trueres.Length > 0 && trueres[9] == '1' && trueres[14] == '1' && trueres[15] == '1' ) {
+            if ( reply.Length > 0 && reply[9] == '1' && reply[14] == '1' && reply[15] == '1' ) {
               // Type 2 also writes Channels, so the polled state becomes the value that
               // CheckChannelOnline later reads.
-              SetupVisualElement(2, trueres[20] == '0' ? 0 : 1, 7);
-              SetupVisualElement(2, trueres[21] == '0' ? 0 : 1, 6);
-              SetupVisualElement(2, trueres[22] == '0' ? 0 : 1, 5);
-              SetupVisualElement(2, trueres[23] == '0' ? 0 : 1, 4);
-              SetupVisualElement(2, trueres[28] == '0' ? 0 : 1, 3);
-              SetupVisualElement(2, trueres[29] == '0' ? 0 : 1, 2);
-              SetupVisualElement(2, trueres[30] == '0' ? 0 : 1, 1);
-              SetupVisualElement(2, trueres[31] == '0' ? 0 : 1, 0);
+              SetupVisualElement(T_UPLAMP, reply[20] == '0' ? 0 : 1, 7);
+              SetupVisualElement(T_UPLAMP, reply[21] == '0' ? 0 : 1, 6);
+              SetupVisualElement(T_UPLAMP, reply[22] == '0' ? 0 : 1, 5);
+              SetupVisualElement(T_UPLAMP, reply[23] == '0' ? 0 : 1, 4);
+              SetupVisualElement(T_UPLAMP, reply[28] == '0' ? 0 : 1, 3);
+              SetupVisualElement(T_UPLAMP, reply[29] == '0' ? 0 : 1, 2);
+              SetupVisualElement(T_UPLAMP, reply[30] == '0' ? 0 : 1, 1);
+              SetupVisualElement(T_UPLAMP, reply[31] == '0' ? 0 : 1, 0);
             }
           }
           #endregion
@@ -479,22 +479,22 @@ namespace R8V11_Controller {
           if ( Port.Send(buffer) ) {
             Common.DFF("MF.cs:QueryTimer_Tick()", string.Format("Sent query STATE: {0}", raw));
 
-            string received = Port.Receive(4), trueres = received;
+            string reply = Port.Receive(4);
 
-            Common.DFF("MF.cs:QueryTimer_Tick()", string.Format("Received: {0}", trueres));
+            Common.DFF("MF.cs:QueryTimer_Tick()", string.Format("Received: {0}", reply));
 
             // The STATE answer is recognised by characters 9 and 13 only. Its bits follow the same
             // layout as OUT_CH but drive the type 3 lamps, which can trigger scene scripts on a
             // rising edge.
-            if ( trueres.Length > 0 && trueres[9] == '1' && trueres[13] == '1' ) {
-              SetupVisualElement(3, trueres[20] == '0' ? 0 : 1, 7);
-              SetupVisualElement(3, trueres[21] == '0' ? 0 : 1, 6);
-              SetupVisualElement(3, trueres[22] == '0' ? 0 : 1, 5);
-              SetupVisualElement(3, trueres[23] == '0' ? 0 : 1, 4);
-              SetupVisualElement(3, trueres[28] == '0' ? 0 : 1, 3);
-              SetupVisualElement(3, trueres[29] == '0' ? 0 : 1, 2);
-              SetupVisualElement(3, trueres[30] == '0' ? 0 : 1, 1);
-              SetupVisualElement(3, trueres[31] == '0' ? 0 : 1, 0);
+            if ( reply.Length > 0 && reply[9] == '1' && reply[13] == '1' ) {
+              SetupVisualElement(T_DLAMP, reply[20] == '0' ? 0 : 1, 7);
+              SetupVisualElement(T_DLAMP, reply[21] == '0' ? 0 : 1, 6);
+              SetupVisualElement(T_DLAMP, reply[22] == '0' ? 0 : 1, 5);
+              SetupVisualElement(T_DLAMP, reply[23] == '0' ? 0 : 1, 4);
+              SetupVisualElement(T_DLAMP, reply[28] == '0' ? 0 : 1, 3);
+              SetupVisualElement(T_DLAMP, reply[29] == '0' ? 0 : 1, 2);
+              SetupVisualElement(T_DLAMP, reply[30] == '0' ? 0 : 1, 1);
+              SetupVisualElement(T_DLAMP, reply[31] == '0' ? 0 : 1, 0);
             }
           }
           #endregion
@@ -511,8 +511,8 @@ namespace R8V11_Controller {
 
       // Toggles between 0 and 1. The Tag string is the relay index, so every jumper PictureBox
       // must carry a Tag from "0" to "7".
-      MF.Jumpers[tag] = MF.Jumpers[tag] == 1 ? 0 : 1;
-      SetupVisualElement(1, MF.Jumpers[tag], tag);
+      MF.Jumpers[tag] = MF.Jumpers[tag] == JUMPER_FIX ? JUMPER_NOFIX : JUMPER_FIX;
+      SetupVisualElement(T_JUMPER, MF.Jumpers[tag], tag);
     }
 
     /// <summary>
@@ -592,19 +592,19 @@ namespace R8V11_Controller {
           // Variants 1, 2 and 4 call StartCycle again recursively. Variant 2 forces emulation on
           // the same Start instance before retrying, and variant 4 shows the start dialog again.
           switch ( sf.Variant ) {
-            case 0:
+            case StartFail.V_CANCEL:
               break;
-            case 1:
+            case StartFail.V_RETRY:
               StartCycle(start, true);
               break;
-            case 2:
+            case StartFail.V_EMU:
               start.Emulation = true;
               StartCycle(start, true);
               break;
-            case 3:
+            case StartFail.V_EXIT:
               Close();
               break;
-            case 4:
+            case StartFail.V_PARAMS:
               StartCycle(start, false);
               break;
           }
@@ -687,10 +687,10 @@ namespace R8V11_Controller {
       Channels = new int[8];
 
       for ( int i = 0; i < 8; i++ ) {
-        SetupVisualElement(0, 0, i);
-        SetupVisualElement(2, 0, i);
-        SetupVisualElement(3, 0, i);
-        SetupVisualElement(1, 0, i);
+        SetupVisualElement(T_BUTTON, 0, i);
+        SetupVisualElement(T_UPLAMP, 0, i);
+        SetupVisualElement(T_DLAMP, 0, i);
+        SetupVisualElement(T_JUMPER, 0, i);
       }
     }
 
@@ -704,7 +704,7 @@ namespace R8V11_Controller {
       // Type is 0 for input buttons, 1 for jumpers, 2 for output lamps and 3 for contact lamps,
       // matching the T_ constants below. State 0 shows the released or off image; any other value
       // shows the pressed or on image.
-      if ( type == 0 )
+      if ( type == T_BUTTON )
         switch ( number ) {
           case 0:
             if ( state == 0 )
@@ -756,7 +756,7 @@ namespace R8V11_Controller {
             break;
         }
 
-      if ( type == 1 )
+      if ( type == T_JUMPER )
         switch ( number ) {
           case 0:
             if ( state == 0 )
@@ -810,7 +810,7 @@ namespace R8V11_Controller {
 
       // Only type 2 records its state in Channels. This is the single place, apart from the
       // emulated inversion, where Channels changes.
-      if ( type == 2 )
+      if ( type == T_UPLAMP )
         switch ( number ) {
           case 0:
             if ( state == 0 )
@@ -870,7 +870,7 @@ namespace R8V11_Controller {
             break;
         }
 
-      if ( type == 3 ) {
+      if ( type == T_DLAMP ) {
         // The previous value is captured before the update so that only a change can be detected.
         int prevstate = DownRelays[number];
 
@@ -929,7 +929,7 @@ namespace R8V11_Controller {
 
         // Scene scripts fire only on a transition into a non-zero state and only on real hardware.
         // A repeated poll with the same value never re-runs them.
-        if ( ( DownRelays[number]) > 0 && prevstate != DownRelays[number] && !Emulation )
+        if ( DownRelays[number] > 0 && prevstate != DownRelays[number] && !Emulation )
           RunSceneScript(GetRelayScene(number), false);
       }
     }
@@ -985,9 +985,9 @@ namespace R8V11_Controller {
 
                   // The reply is read only for the log and is not checked. A bad reply still
                   // returns true.
-                  string specpos00 = Port.Receive(3);
+                  string reply = Port.Receive(3);
 
-                  Log.AddMessage(string.Format("Получен ответ:        {0} У1", specpos00));
+                  Log.AddMessage(string.Format("Получен ответ:        {0} У1", reply));
                 }
                 else
                   Log.AddMessage(string.Format("ОШИБКА отправки сообщения! У1"));
@@ -996,7 +996,7 @@ namespace R8V11_Controller {
           else {
             // In emulation the lamp is set locally, which also updates Channels, and no frame is
             // sent.
-            SetupVisualElement(2, 1, numberOpen);
+            SetupVisualElement(T_UPLAMP, 1, numberOpen);
             Log.AddMessage(string.Format("Отправлено сообщение: {0} У1", GetOpenInfoString(numberOpen)));
           }
 
@@ -1012,15 +1012,15 @@ namespace R8V11_Controller {
               if ( Port.Send(holdclose) ) {
                 Log.AddMessage(string.Format("Отправлено сообщение: {0} У2", GetCloseInfoString(numberClose)));
 
-                string specpos01 = Port.Receive(3);
+                string reply = Port.Receive(3);
 
-                Log.AddMessage(string.Format("Получен ответ:        {0} У2", specpos01));
+                Log.AddMessage(string.Format("Получен ответ:        {0} У2", reply));
               }
               else
                 Log.AddMessage(string.Format("ОШИБКА отправки сообщения! У2"));
             }
           else {
-            SetupVisualElement(2, 0, numberClose);
+            SetupVisualElement(T_UPLAMP, 0, numberClose);
             Log.AddMessage(string.Format("Отправлено сообщение: {0} У2", GetCloseInfoString(numberClose)));
           }
 
@@ -1036,9 +1036,9 @@ namespace R8V11_Controller {
               if ( Port.Send(inverse) ) {
                 Log.AddMessage(string.Format("Отправлено сообщение: {0} И", GetInverseInfoString(numberInverse)));
 
-                string specpos02 = Port.Receive(3);
+                string reply = Port.Receive(3);
 
-                Log.AddMessage(string.Format("Получен ответ:        {0} И", specpos02));
+                Log.AddMessage(string.Format("Получен ответ:        {0} И", reply));
               }
               else
                 Log.AddMessage(string.Format("ОШИБКА отправки сообщения! И"));
@@ -1046,11 +1046,11 @@ namespace R8V11_Controller {
           else {
             // In emulation, inversion flips the stored channel state and the lamp together.
             if ( Channels[numberInverse] == 0 ) {
-              SetupVisualElement(2, 1, numberInverse);
+              SetupVisualElement(T_UPLAMP, 1, numberInverse);
               Channels[numberInverse] = 1;
             }
             else {
-              SetupVisualElement(2, 0, numberInverse);
+              SetupVisualElement(T_UPLAMP, 0, numberInverse);
               Channels[numberInverse] = 0;
             }
             Log.AddMessage(string.Format("Отправлено сообщение: {0} И", GetInverseInfoString(numberInverse)));
@@ -1075,17 +1075,17 @@ namespace R8V11_Controller {
       // this channel.
       PictureBox btn = (PictureBox)sender;
 
-      SetupVisualElement(0, 1, Convert.ToInt32(btn.Tag.ToString()));
+      SetupVisualElement(T_BUTTON, STATE_PRESSED, Convert.ToInt32(btn.Tag.ToString()));
 
       // With jumper 0 the button is momentary: action 0 on press and action 1 on release. With
       // jumper 1 each press inverts the relay, and release does nothing to it. Either way, scenes
       // for the relay run on press.
-      if ( GetJumperValue(btn) == 0 ) {
+      if ( GetJumperValue(btn) == JUMPER_NOFIX ) {
         HardwareRelayAction(0, btn.Tag.ToString());
         RunSceneScript(GetRelayScene(Convert.ToInt32(btn.Tag.ToString())), true);
       }
 
-      if ( GetJumperValue(btn) == 1 ) {
+      if ( GetJumperValue(btn) == JUMPER_FIX ) {
         HardwareRelayAction(2, btn.Tag.ToString());
         RunSceneScript(GetRelayScene(Convert.ToInt32(btn.Tag.ToString())), true);
       }
@@ -1094,9 +1094,9 @@ namespace R8V11_Controller {
     private void but_in1_MouseUp(object sender, MouseEventArgs e) {
       PictureBox btn = (PictureBox)sender;
 
-      SetupVisualElement(0, 0, Convert.ToInt32(btn.Tag.ToString()));
+      SetupVisualElement(T_BUTTON, STATE_RELEASED, Convert.ToInt32(btn.Tag.ToString()));
 
-      if ( GetJumperValue(btn) == 0 )
+      if ( GetJumperValue(btn) == JUMPER_NOFIX )
         HardwareRelayAction(1, btn.Tag.ToString());
     }
 
@@ -1150,20 +1150,13 @@ namespace R8V11_Controller {
       // The open frame is the 16-bit header with command 00000001, followed by the mask twice, 48
       // bits in all, sliced into 6 bytes.
       string raw = string.Format("1{0}00000001{1}{2}", Common.DecimalToBase(Address, 2, 7), channel, channel);
-      byte byte0 = Convert.ToByte(raw.Substring(0, 8), 2);
-      byte byte1 = Convert.ToByte(raw.Substring(8, 8), 2);
-      byte byte2 = Convert.ToByte(raw.Substring(16, 8), 2);
-      byte byte3 = Convert.ToByte(raw.Substring(24, 8), 2);
-      byte byte4 = Convert.ToByte(raw.Substring(32, 8), 2);
-      byte byte5 = Convert.ToByte(raw.Substring(40, 8), 2);
-
       byte[] arr = new byte[6];
-      arr[0] = byte0;
-      arr[1] = byte1;
-      arr[2] = byte2;
-      arr[3] = byte3;
-      arr[4] = byte4;
-      arr[5] = byte5;
+      arr[0] = Convert.ToByte(raw.Substring(0, 8), 2);
+      arr[1] = Convert.ToByte(raw.Substring(8, 8), 2);
+      arr[2] = Convert.ToByte(raw.Substring(16, 8), 2);
+      arr[3] = Convert.ToByte(raw.Substring(24, 8), 2);
+      arr[4] = Convert.ToByte(raw.Substring(32, 8), 2);
+      arr[5] = Convert.ToByte(raw.Substring(40, 8), 2);
       return arr;
     }
 
@@ -1207,20 +1200,13 @@ namespace R8V11_Controller {
       // The close frame uses the same command and mask, but 16 zero bits follow instead of the
       // second copy. Only the last two bytes differ from the open frame.
       string raw = string.Format("1{0}00000001{1}0000000000000000", Common.DecimalToBase(Address, 2, 7), channel);
-      byte byte0 = Convert.ToByte(raw.Substring(0, 8), 2);
-      byte byte1 = Convert.ToByte(raw.Substring(8, 8), 2);
-      byte byte2 = Convert.ToByte(raw.Substring(16, 8), 2);
-      byte byte3 = Convert.ToByte(raw.Substring(24, 8), 2);
-      byte byte4 = Convert.ToByte(raw.Substring(32, 8), 2);
-      byte byte5 = Convert.ToByte(raw.Substring(40, 8), 2);
-
       byte[] arr = new byte[6];
-      arr[0] = byte0;
-      arr[1] = byte1;
-      arr[2] = byte2;
-      arr[3] = byte3;
-      arr[4] = byte4;
-      arr[5] = byte5;
+      arr[0] = Convert.ToByte(raw.Substring(0, 8), 2);
+      arr[1] = Convert.ToByte(raw.Substring(8, 8), 2);
+      arr[2] = Convert.ToByte(raw.Substring(16, 8), 2);
+      arr[3] = Convert.ToByte(raw.Substring(24, 8), 2);
+      arr[4] = Convert.ToByte(raw.Substring(32, 8), 2);
+      arr[5] = Convert.ToByte(raw.Substring(40, 8), 2);
       return arr;
     }
 
@@ -1264,16 +1250,11 @@ namespace R8V11_Controller {
       // The inverse frame is the header with command 00000010 and a single mask: 32 bits, sent as
       // 4 bytes.
       string raw = string.Format("1{0}00000010{1}", Common.DecimalToBase(Address, 2, 7), channel);
-      byte byte0 = Convert.ToByte(raw.Substring(0, 8), 2);
-      byte byte1 = Convert.ToByte(raw.Substring(8, 8), 2);
-      byte byte2 = Convert.ToByte(raw.Substring(16, 8), 2);
-      byte byte3 = Convert.ToByte(raw.Substring(24, 8), 2);
-
       byte[] arr = new byte[4];
-      arr[0] = byte0;
-      arr[1] = byte1;
-      arr[2] = byte2;
-      arr[3] = byte3;
+      arr[0] = Convert.ToByte(raw.Substring(0, 8), 2);
+      arr[1] = Convert.ToByte(raw.Substring(8, 8), 2);
+      arr[2] = Convert.ToByte(raw.Substring(16, 8), 2);
+      arr[3] = Convert.ToByte(raw.Substring(24, 8), 2);
       return arr;
     }
 
@@ -1297,12 +1278,12 @@ namespace R8V11_Controller {
         if ( Port.Send(buffer) ) {
           Common.DFF("MF.cs:CheckCorrectDevice()", string.Format("Sent CHECK query: {0}", raw));
 
-          string received = Port.Receive(4), trueres = received;
+          string reply = Port.Receive(4);
 
-          Common.DFF("MF.cs:CheckCorrectDevice()", string.Format("Received: {0}", trueres));
+          Common.DFF("MF.cs:CheckCorrectDevice()", string.Format("Received: {0}", reply));
 
           // An empty reply is rejected before any character is indexed.
-          if ( trueres.Length > 0 && trueres[9] == '1' && trueres[14] == '1' && trueres[15] == '1' )
+          if ( reply.Length > 0 && reply[9] == '1' && reply[14] == '1' && reply[15] == '1' )
             return true;
         }
 
