@@ -46,10 +46,10 @@ namespace R8V11_Controller
 			}
 			//Generate the output. Char array can be concatenated to a string object.
 			for (int i2 = 0; i2 < g.Length; i2++)
-				if ((int)g.GetValue(i2) >= base10)
-					sOutput += cHexa[(int)g.GetValue(i2) % base10];
+				if (g[i2] >= base10)
+					sOutput += cHexa[g[i2] % base10];
 				else
-					sOutput += g.GetValue(i2);
+					sOutput += g[i2];
 			sOutput = sOutput.TrimStart('0');
 			// Format the output to have at least the number bits 
 			if (numbits != 0 && sOutput.Length < numbits)

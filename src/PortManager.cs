@@ -113,7 +113,7 @@ namespace R8V11_Controller
 
 		/// <summary>
 		/// Always reads for the full five seconds, even after data has arrived. Ticks divided by
-		/// 10,000,000 gives whole seconds.
+		/// TimeSpan.TicksPerSecond gives whole seconds.
 		/// </summary>
 		public string Receive()
 		{
@@ -125,7 +125,7 @@ namespace R8V11_Controller
 				do
 				{
 					output += comport.ReadExisting();
-					count = (DateTime.Now.Ticks - Then.Ticks) / 10000000;
+					count = (DateTime.Now.Ticks - Then.Ticks) / TimeSpan.TicksPerSecond;
 				} while (count < 5);
 				Common.DFF("PortManager.cs:Receive()", string.Format("Received data: {0}", output));
 				return output;
@@ -171,7 +171,7 @@ namespace R8V11_Controller
 						}
 					}
 					if (b) break;
-					count = (DateTime.Now.Ticks - Then.Ticks) / 10000000;
+					count = (DateTime.Now.Ticks - Then.Ticks) / TimeSpan.TicksPerSecond;
 				} while (count < 2);
 				Common.DFF("PortManager.cs:Receive()", string.Format("Received data: {0}", output));
 				return output;
