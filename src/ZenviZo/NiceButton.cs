@@ -591,7 +591,7 @@ namespace ZenviZo
 
             // Inset by one pixel on each side. Only its size is used, as the gradient bounds.
             Rectangle paintArea = new Rectangle(1, 1, this.Width - 2, this.Height - 2);
-            Pen borderPen = new Pen(ColorBorder, (float)borderWidth);
+            Pen borderPen = new Pen(ColorBorder, borderWidth);
             Pen outerBorderPen = new Pen(ColorBorder);
             Brush gradientBrush;
 
@@ -673,7 +673,7 @@ namespace ZenviZo
                 lowerPath.Transform(m);
                 m.Dispose();
 
-                Pen borderPen = new Pen(ColorBorder, (float)borderWidth);
+                Pen borderPen = new Pen(ColorBorder, borderWidth);
                 Pen outerBorderPen = new Pen(ColorBorder);
                 SolidBrush bgBrush = new SolidBrush(ColorPushed);
 
@@ -741,7 +741,7 @@ namespace ZenviZo
                 lowerPath.Transform(m);
                 m.Dispose();
 
-                Pen borderPen = new Pen(ColorBorder, (float)borderWidth);
+                Pen borderPen = new Pen(ColorBorder, borderWidth);
                 Pen outerBorderPen = new Pen(ColorBorder);
                 // The gradient spans the full width and Height-1, matching the filled path.
                 LinearGradientBrush brush = new LinearGradientBrush(
@@ -775,7 +775,7 @@ namespace ZenviZo
                 SolidBrush bgBrush = new SolidBrush(ColorBackground);
                 g.FillPath(bgBrush, lowerPath);
 
-                Pen borderPen = new Pen(ColorBorder, (float)BorderWidth);
+                Pen borderPen = new Pen(ColorBorder, BorderWidth);
                 g.SmoothingMode = SmoothingMode.AntiAlias;
                 if (BorderVisible) g.DrawPath(borderPen, lowerPath);
 
@@ -811,19 +811,19 @@ namespace ZenviZo
             // The block height is the header height plus the description height, less 4 pixels of
             // overlap. It is used only to place the icon vertically.
             Rectangle r = new Rectangle(0, 0, (int)Math.Max(s1.Width, s2.Width), (int)(s1.Height + s2.Height) - 4);
-            int yshift = 0;
+            int xshift = 0;
 
             if (image != null)
-                yshift = r.X = 2 + 7 + imageSize.Width + 5;
+                xshift = r.X = 2 + 7 + imageSize.Width + 5;
             else
                 r.X = 2 + 8;
             // Centers the text block vertically, 2 pixels higher. For example, a 24-pixel button
             // with a 20-pixel block gives 12 - 10 - 2 = 0.
             r.Y = this.Height / 2 - r.Height / 2 - 2;
 
-            RectangleF rect1 = new RectangleF(yshift, 0, Width, Height);
+            RectangleF rect1 = new RectangleF(xshift, 0, Width, Height);
             // The description starts one header line height lower, so it sits below the title.
-            RectangleF rect2 = new RectangleF(yshift, s1.Height, Width, Height);
+            RectangleF rect2 = new RectangleF(xshift, s1.Height, Width, Height);
 
             if (image != null)
                 switch (imageAlign)
