@@ -251,7 +251,7 @@ namespace R8V11_Controller {
 					but_add.Enabled = true;
 				}
 				else {
-					but_add.Enabled = false; ;
+					but_add.Enabled = false;
 				}
 
 				// SceneRelay is zero-based; adding 1 maps it to 1 to 8, and a value outside that

@@ -270,11 +270,11 @@ namespace R8V11_Controller {
 			if (MyScript == null || IsScene) {
 				return;
 			}
-			DateTime timer = new DateTime();
+			DateTime timer;
 			// A parsed time gets today's date, e.g. "14:30" becomes today at 14:30. Unparsable
 			// text disables the OK button.
 			if (DateTime.TryParse(datetime.Text, out timer)) {
-				MyScript.ActionTimer = DateTime.Parse(datetime.Text);
+				MyScript.ActionTimer = timer;
 				but_close.Enabled = true;
 			} else {
 				but_close.Enabled = false;

@@ -109,7 +109,7 @@ namespace R8V11_Controller
 		{
 			if (lb_scripts.SelectedItem == null)
 				return;
-			if (MessageBox.Show(string.Format("Вы действительно хотите удалить скрипт {0}?", (Script)lb_scripts.SelectedItem), "Удаление скрипта", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+			if (MessageBox.Show(string.Format("Вы действительно хотите удалить скрипт {0}?", lb_scripts.SelectedItem), "Удаление скрипта", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 			{
 				Script script = (Script)lb_scripts.SelectedItem;
 				lb_scripts.Items.Remove(script);
