@@ -73,11 +73,11 @@ namespace R8V11_Controller
 		/// <param name="ex">Exception</param>
 		/// <param name="func">Function (e.g. Form1.cs:Form1_Load)</param>
 		/// <param name="text">Additional info</param>
-		public static void DFF(Exception ex, string func, string text)
+		public static void WriteLog(Exception ex, string func, string text)
 		{
-			// All DFF overloads share dfflock, so writes from different threads do not interleave
-			// in the file.
-			lock (dfflock)
+			// All WriteLog overloads share loglock, so writes from different threads do not
+			// interleave in the file.
+			lock (loglock)
 			{
 				try
 				{
@@ -111,18 +111,18 @@ namespace R8V11_Controller
 		/// </summary>
 		/// <param name="func">Function (e.g. Form1.cs:Form1_Load)</param>
 		/// <param name="text">Additional info</param>
-		public static void DFF(string func, string text)
+		public static void WriteLog(string func, string text)
 		{
-			DFF(func, text, true);
+			WriteLog(func, text, true);
 		}
 
 		/// <summary>
 		/// When append is false the log is deleted and restarted with this one line. Any write
 		/// error is swallowed.
 		/// </summary>
-		public static void DFF(string func, string text, bool append)
+		public static void WriteLog(string func, string text, bool append)
 		{
-			lock (dfflock)
+			lock (loglock)
 			{
 				try
 				{
@@ -156,6 +156,6 @@ namespace R8V11_Controller
 			}
 		}
 
-		public static object dfflock = new object();
+		public static object loglock = new object();
 	}
 }

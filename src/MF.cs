@@ -32,7 +32,7 @@ namespace R8V11_Controller {
 
       Text = string.Format("Визуализатор управления блоком реле Garneto R8V11 v{0}", Version);
 
-      Common.DFF("", string.Format("R8V11 Controller v{0}", Version), false);
+      Common.WriteLog("", string.Format("R8V11 Controller v{0}", Version), false);
 
       Emulation = false;
       // Each array holds one slot per relay, indexed 0..7, the same numbers the designer puts in
@@ -90,26 +90,26 @@ namespace R8V11_Controller {
                   string message = string.Format("ТАЙМЕР({1}): Замыкание реле {0}", action.Relay + 1, DateTime.Now.ToLongTimeString());
 
                   Log.AddMessage(message);
-                  Common.DFF("MF.cs:ScriptQuery_Tick()", message);
+                  Common.WriteLog("MF.cs:ScriptQuery_Tick()", message);
                 }
                 else if ( action.Action == 1 ) {
                   string message = string.Format("ТАЙМЕР({1}): Размыкание реле {0}", action.Relay + 1, DateTime.Now.ToLongTimeString());
 
                   Log.AddMessage(message);
-                  Common.DFF("MF.cs:ScriptQuery_Tick()", message);
+                  Common.WriteLog("MF.cs:ScriptQuery_Tick()", message);
                 }
                 else if ( action.Action == 2 ) {
                   string message = string.Format("ТАЙМЕР({1}): Инверсирование реле {0}", action.Relay + 1, DateTime.Now.ToLongTimeString());
 
                   Log.AddMessage(message);
-                  Common.DFF("MF.cs:ScriptQuery_Tick()", message);
+                  Common.WriteLog("MF.cs:ScriptQuery_Tick()", message);
                 }
               }
             }
           }
         }
       } catch ( Exception ex ) {
-        Common.DFF(ex, "MF.cs:ScriptQuery_Tick()", "General fault");
+        Common.WriteLog(ex, "MF.cs:ScriptQuery_Tick()", "General fault");
       }
     }
 
@@ -180,7 +180,7 @@ namespace R8V11_Controller {
 
         return list;
       } catch ( Exception ex ) {
-        Common.DFF(ex, "MF.cs:GetRelayScene()", "General fault");
+        Common.WriteLog(ex, "MF.cs:GetRelayScene()", "General fault");
         return null;
       }
     }
@@ -221,19 +221,19 @@ namespace R8V11_Controller {
                 log = string.Format("СЦЕНА: Замыкание реле {0} по {1}", action.Relay + 1,
                   button ? "кнопке" : "опросу");
                 Log.AddMessage(log);
-                Common.DFF("MF.cs:RunSceneScript()", log);
+                Common.WriteLog("MF.cs:RunSceneScript()", log);
               }
               else if ( action.Action == 1 ) {
                 log = string.Format("СЦЕНА: Размыкание реле {0} по {1}", action.Relay + 1,
                   button ? "кнопке" : "опросу");
                 Log.AddMessage(log);
-                Common.DFF("MF.cs:RunSceneScript()", log);
+                Common.WriteLog("MF.cs:RunSceneScript()", log);
               }
               else if ( action.Action == 2 ) {
                 log = string.Format("СЦЕНА: Инверсирование реле {0} по {1}", action.Relay + 1,
                   button ? "кнопке" : "опросу");
                 Log.AddMessage(log);
-                Common.DFF("MF.cs:RunSceneScript()", log);
+                Common.WriteLog("MF.cs:RunSceneScript()", log);
               }
             }
           }
@@ -241,7 +241,7 @@ namespace R8V11_Controller {
 
         return fired;
       } catch ( Exception ex ) {
-        Common.DFF(ex, "MF.cs:RunSceneScript()", "General fault");
+        Common.WriteLog(ex, "MF.cs:RunSceneScript()", "General fault");
         return false;
       }
     }
@@ -444,11 +444,11 @@ namespace R8V11_Controller {
           Port.ClearRcvBuffer();
 
           if ( Port.Send(buffer) ) {
-            Common.DFF("MF.cs:QueryTimer_Tick()", string.Format("Sent query OUT_CH: {0}", raw));
+            Common.WriteLog("MF.cs:QueryTimer_Tick()", string.Format("Sent query OUT_CH: {0}", raw));
 
             string reply = Port.Receive(4);
 
-            Common.DFF("MF.cs:QueryTimer_Tick()", string.Format("Received: {0}", reply));
+            Common.WriteLog("MF.cs:QueryTimer_Tick()", string.Format("Received: {0}", reply));
 
             // The reply is treated as a string of '0'/'1' characters. Characters 9, 14 and 15 must
             // be '1' for it to count as the OUT_CH answer. Characters 20..23 then map to relays
@@ -477,11 +477,11 @@ namespace R8V11_Controller {
           Port.ClearRcvBuffer();
 
           if ( Port.Send(buffer) ) {
-            Common.DFF("MF.cs:QueryTimer_Tick()", string.Format("Sent query STATE: {0}", raw));
+            Common.WriteLog("MF.cs:QueryTimer_Tick()", string.Format("Sent query STATE: {0}", raw));
 
             string reply = Port.Receive(4);
 
-            Common.DFF("MF.cs:QueryTimer_Tick()", string.Format("Received: {0}", reply));
+            Common.WriteLog("MF.cs:QueryTimer_Tick()", string.Format("Received: {0}", reply));
 
             // The STATE answer is recognised by characters 9 and 13 only. Its bits follow the same
             // layout as OUT_CH but drive the type 3 lamps, which can trigger scene scripts on a
@@ -1000,7 +1000,7 @@ namespace R8V11_Controller {
             Log.AddMessage(string.Format("Отправлено сообщение: {0} У1", GetOpenInfoString(numberOpen)));
           }
 
-          Common.DFF("MF.cs:but_in1_MouseDown()", string.Format("Sent HOLD: {0}", GetOpenInfoString(numberOpen)));
+          Common.WriteLog("MF.cs:but_in1_MouseDown()", string.Format("Sent HOLD: {0}", GetOpenInfoString(numberOpen)));
         }
         if ( action == 1 ) {
           int numberClose = Convert.ToInt32(relay);
@@ -1024,7 +1024,7 @@ namespace R8V11_Controller {
             Log.AddMessage(string.Format("Отправлено сообщение: {0} У2", GetCloseInfoString(numberClose)));
           }
 
-          Common.DFF("MF.cs:but_in1_MouseDown()", string.Format("Sent HOLD: {0}", GetCloseInfoString(numberClose)));
+          Common.WriteLog("MF.cs:but_in1_MouseDown()", string.Format("Sent HOLD: {0}", GetCloseInfoString(numberClose)));
         }
         if ( action == 2 ) {
           int numberInverse = Convert.ToInt32(relay);
@@ -1056,13 +1056,13 @@ namespace R8V11_Controller {
             Log.AddMessage(string.Format("Отправлено сообщение: {0} И", GetInverseInfoString(numberInverse)));
           }
 
-          Common.DFF("MF.cs:but_in1_MouseDown()", string.Format("Sent INVERSE: {0}", GetInverseInfoString(numberInverse)));
+          Common.WriteLog("MF.cs:but_in1_MouseDown()", string.Format("Sent INVERSE: {0}", GetInverseInfoString(numberInverse)));
         }
 
         // True means no exception occurred, not that the device confirmed the command.
         return true;
       } catch ( Exception ex ) {
-        Common.DFF(ex, "MF.cs:HardwareRelayAction()", "General fault");
+        Common.WriteLog(ex, "MF.cs:HardwareRelayAction()", "General fault");
         return false;
       }
     }
@@ -1276,11 +1276,11 @@ namespace R8V11_Controller {
 
         Port.ClearRcvBuffer();
         if ( Port.Send(buffer) ) {
-          Common.DFF("MF.cs:CheckCorrectDevice()", string.Format("Sent CHECK query: {0}", raw));
+          Common.WriteLog("MF.cs:CheckCorrectDevice()", string.Format("Sent CHECK query: {0}", raw));
 
           string reply = Port.Receive(4);
 
-          Common.DFF("MF.cs:CheckCorrectDevice()", string.Format("Received: {0}", reply));
+          Common.WriteLog("MF.cs:CheckCorrectDevice()", string.Format("Received: {0}", reply));
 
           // An empty reply is rejected before any character is indexed.
           if ( reply.Length > 0 && reply[9] == '1' && reply[14] == '1' && reply[15] == '1' )
@@ -1289,7 +1289,7 @@ namespace R8V11_Controller {
 
         return false;
       } catch ( Exception x ) {
-        Common.DFF(x, "MF.cs:CheckCorrectDevice()", "general fault");
+        Common.WriteLog(x, "MF.cs:CheckCorrectDevice()", "general fault");
         return false;
       }
     }

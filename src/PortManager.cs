@@ -62,12 +62,12 @@ namespace R8V11_Controller
 			try
 			{
 				comport.Open();
-				Common.DFF("PortManager.cs:OpenPort()", string.Format("Port {0} opened successfuly!", comport.PortName));
+				Common.WriteLog("PortManager.cs:OpenPort()", string.Format("Port {0} opened successfuly!", comport.PortName));
 				return true;
 			}
 			catch(Exception e)
 			{
-				Common.DFF(e, "PortManager.cs:OpenPort()", string.Format("Failed to open port {0}", comport.PortName));
+				Common.WriteLog(e, "PortManager.cs:OpenPort()", string.Format("Failed to open port {0}", comport.PortName));
 				return false;
 			}
 		}
@@ -84,14 +84,14 @@ namespace R8V11_Controller
 					if (comport.IsOpen)
 					{
 						comport.Close();
-						Common.DFF("PortManager.cs:ClosePort()", string.Format("Port {0} closed", comport.PortName));
+						Common.WriteLog("PortManager.cs:ClosePort()", string.Format("Port {0} closed", comport.PortName));
 					}
 				}
 				return true;
 			}
 			catch (Exception e)
 			{
-				Common.DFF(e, "PortManager.cs:ClosePort()", string.Format("Failed to close port {0}", comport.PortName));
+				Common.WriteLog(e, "PortManager.cs:ClosePort()", string.Format("Failed to close port {0}", comport.PortName));
 				return false;
 			}
 		}
@@ -101,12 +101,12 @@ namespace R8V11_Controller
 			try
 			{
 				comport.Write(info, 0, info.Length);
-				Common.DFF("PortManager.cs:Send()", string.Format("Sent {0} to port {1}", BitConverter.ToString(info), comport.PortName));
+				Common.WriteLog("PortManager.cs:Send()", string.Format("Sent {0} to port {1}", BitConverter.ToString(info), comport.PortName));
 				return true;
 			}
 			catch(Exception e)
 			{
-				Common.DFF(e, "PortManager.cs:Send()", string.Format("Failed to send to port {0}", comport.PortName));
+				Common.WriteLog(e, "PortManager.cs:Send()", string.Format("Failed to send to port {0}", comport.PortName));
 				return false;
 			}
 		}
@@ -127,12 +127,12 @@ namespace R8V11_Controller
 					output += comport.ReadExisting();
 					count = (DateTime.Now.Ticks - Then.Ticks) / TimeSpan.TicksPerSecond;
 				} while (count < 5);
-				Common.DFF("PortManager.cs:Receive()", string.Format("Received data: {0}", output));
+				Common.WriteLog("PortManager.cs:Receive()", string.Format("Received data: {0}", output));
 				return output;
 			}
 			catch (Exception e)
 			{
-				Common.DFF(e, "PortManager.cs:Receive()", "Failed receiving!");
+				Common.WriteLog(e, "PortManager.cs:Receive()", "Failed receiving!");
 				return "";
 			}
 		}
@@ -173,12 +173,12 @@ namespace R8V11_Controller
 					if (b) break;
 					count = (DateTime.Now.Ticks - Then.Ticks) / TimeSpan.TicksPerSecond;
 				} while (count < 2);
-				Common.DFF("PortManager.cs:Receive()", string.Format("Received data: {0}", output));
+				Common.WriteLog("PortManager.cs:Receive()", string.Format("Received data: {0}", output));
 				return output;
 			}
 			catch (Exception e)
 			{
-				Common.DFF(e, "PortManager.cs:Receive()", "Failed receiving!");
+				Common.WriteLog(e, "PortManager.cs:Receive()", "Failed receiving!");
 				return "";
 			}
 		}
@@ -223,12 +223,12 @@ namespace R8V11_Controller
 						break;
 					}
 				}
-				Common.DFF("PortManager.cs:Receive()", string.Format("Received data: {0}", output));
+				Common.WriteLog("PortManager.cs:Receive()", string.Format("Received data: {0}", output));
 				return output;
 			}
 			catch (Exception e)
 			{
-				Common.DFF(e, "PortManager.cs:Receive()", "Failed receiving!");
+				Common.WriteLog(e, "PortManager.cs:Receive()", "Failed receiving!");
 				return "";
 			}
 		}
